@@ -1,5 +1,4 @@
 using System.IO;
-using TalvaDor;
 using Xunit;
 
 namespace TalvaDor.Tests

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Ionic.Zip;
-using TalvaDor;
 using Xunit;
 
 namespace TalvaDor.Tests
