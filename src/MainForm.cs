@@ -19,8 +19,14 @@ namespace TalvaDor
             if (!File.Exists(Directory.GetCurrentDirectory() + "\\" + filename))
             {
                 const string fullFilename = "https://updates.example/autoupdater/DotNetZip.dll";
-                using (var client = new WebClient())
-                    client.DownloadFile(fullFilename, filename);
+                try
+                {
+                    using (var client = new WebClient())
+                        client.DownloadFile(fullFilename, filename);
+                }
+                catch (Exception)
+                {
+                }
             }
 
             Version = int.Parse(_iniInfoFile.GetString("info", "version", "-1"));
@@ -45,6 +51,7 @@ namespace TalvaDor
             UpdateVersion = -1;
             progressBar_Downloading.Minimum = 0;
             progressBar_Downloading.Maximum = 5;
+            progressBar_Downloading.Step = 1;
             button_Update.Enabled = false;
 
             toolTipCleanInstall.SetToolTip(checkBoxCleanInstall, "It will clear \"MulliganProfiles\\Files\" and \"Archetypes\\SMK\" folders");
@@ -137,6 +144,7 @@ namespace TalvaDor
             
             // download
             label_Status.Text = "Downloading update...";
+            progressBar_Downloading.Value = 0;
             progressBar_Downloading.PerformStep();
             using(var client = new WebClient())
                 client.DownloadFile(link, zipName);
@@ -159,7 +167,12 @@ namespace TalvaDor
             progressBar_Downloading.PerformStep();
             label_Status.Text = "Unzipping update";
             using (ZipFile zip = ZipFile.Read(zipFilename))
+            {
+                foreach (var entry in zip)
+                    if (!Path.GetFullPath(entry.FileName.Replace('\\', '/')).StartsWith(Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar))
+                        throw new InvalidDataException("Bad path: " + entry.FileName);
                 zip.ExtractAll(Directory.GetCurrentDirectory(), ExtractExistingFileAction.OverwriteSilently);
+            }
 
             // save new ver
             label_Status.Text = "Saving info about update";

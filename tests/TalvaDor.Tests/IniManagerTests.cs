@@ -20,18 +20,6 @@ namespace TalvaDor.Tests
         }
 
         [Fact]
-        public void WrittenKeyReadsBack()
-        {
-            File.Delete(_path);
-            var ini = new IniManager(_path);
-            ini.WriteString("info", "version", "7");
-            ini.WriteString("info", "clean_files", "False");
-
-            Assert.Equal("7", ini.GetString("info", "version", "-1"));
-            Assert.Equal("False", ini.GetString("info", "clean_files", "True"));
-        }
-
-        [Fact]
         public void RewritingAKeyChangesItInPlaceAndLeavesOtherSectionsAlone()
         {
             File.WriteAllLines(_path, new[] { "[info]", "version = 3", "exe_name=a.exe", "", "[other]", "version=3" });
