@@ -183,8 +183,8 @@ namespace TalvaDor
             this.checkBoxCleanInstall.AutoSize = true;
             this.checkBoxCleanInstall.Checked = true;
             this.checkBoxCleanInstall.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxCleanInstall.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.checkBoxCleanInstall.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.checkBoxCleanInstall.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
+            this.checkBoxCleanInstall.ForeColor = System.Drawing.Color.FromArgb(192, 0, 0);
             this.checkBoxCleanInstall.Location = new System.Drawing.Point(11, 203);
             this.checkBoxCleanInstall.Name = "checkBoxCleanInstall";
             this.checkBoxCleanInstall.Size = new System.Drawing.Size(239, 17);
