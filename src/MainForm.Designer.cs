@@ -47,7 +47,7 @@ namespace TalvaDor
             this.button_CheckForUpdates.TabIndex = 0;
             this.button_CheckForUpdates.Text = "Check for updates";
             this.button_CheckForUpdates.UseVisualStyleBackColor = true;
-            this.button_CheckForUpdates.Click += new System.EventHandler(this.button1_Click);
+            this.button_CheckForUpdates.Click += new System.EventHandler(this.buttonCheckForUpdates_Click);
             // 
             // button_Update
             // 

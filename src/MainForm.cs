@@ -11,9 +11,9 @@ namespace TalvaDor
         public MainForm()
         {
             InitializeComponent();
-            var launcherName = Directory.GetCurrentDirectory() + "\\updater.exe";
-            if (File.Exists(launcherName))
-                File.Delete(launcherName);
+            var updaterPath = Directory.GetCurrentDirectory() + "\\updater.exe";
+            if (File.Exists(updaterPath))
+                File.Delete(updaterPath);
 
             const string filename = "DotNetZip.dll";
             if (!File.Exists(Directory.GetCurrentDirectory() + "\\" + filename))
@@ -65,7 +65,7 @@ namespace TalvaDor
         readonly IniManager _iniInfoFile = new IniManager(Directory.GetCurrentDirectory() + @"\Info.ini");
 
         public int LauncherVersion = 8;
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonCheckForUpdates_Click(object sender, EventArgs e)
         {
             // download the published update info file
             using (var client = new WebClient())
