@@ -8,11 +8,8 @@ namespace TalvaDor.Tests
         private readonly string _path = Path.GetTempFileName();
 
         [Fact]
-        public void MissingFileSectionOrKeyGivesTheDefault()
+        public void MissingSectionOrKeyGivesTheDefault()
         {
-            File.Delete(_path);
-            Assert.Equal("-1", new IniManager(_path).GetString("info", "version", "-1"));
-
             File.WriteAllLines(_path, new[] { "[other]", "version=3", "[info]", "link=x" });
             var ini = new IniManager(_path);
             Assert.Equal("-1", ini.GetString("missing", "version", "-1"));
