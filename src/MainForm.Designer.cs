@@ -21,21 +21,21 @@ namespace TalvaDor
             this.button_Update = new System.Windows.Forms.Button();
             this.label_Text = new System.Windows.Forms.Label();
             this.progressBar_Downloading = new System.Windows.Forms.ProgressBar();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.label_Version = new System.Windows.Forms.Label();
+            this.label_LastVersion = new System.Windows.Forms.Label();
             this.label_Status = new System.Windows.Forms.Label();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.Updates = new System.Windows.Forms.TabPage();
             this.richTextBoxUpdate = new System.Windows.Forms.RichTextBox();
             this.SupportedDecks = new System.Windows.Forms.TabPage();
             this.richTextBoxDecks = new System.Windows.Forms.RichTextBox();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBox_Donate = new System.Windows.Forms.PictureBox();
             this.checkBoxCleanInstall = new System.Windows.Forms.CheckBox();
             this.toolTipCleanInstall = new System.Windows.Forms.ToolTip(this.components);
             this.tabControl.SuspendLayout();
             this.Updates.SuspendLayout();
             this.SupportedDecks.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Donate)).BeginInit();
             this.SuspendLayout();
             // 
             // button_CheckForUpdates
@@ -78,25 +78,25 @@ namespace TalvaDor
             this.progressBar_Downloading.Size = new System.Drawing.Size(235, 19);
             this.progressBar_Downloading.TabIndex = 3;
             // 
-            // label1
+            // label_Version
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(9, 21);
-            this.label1.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(88, 13);
-            this.label1.TabIndex = 4;
-            this.label1.Text = "Current vesion: X";
+            this.label_Version.AutoSize = true;
+            this.label_Version.Location = new System.Drawing.Point(9, 21);
+            this.label_Version.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.label_Version.Name = "label_Version";
+            this.label_Version.Size = new System.Drawing.Size(88, 13);
+            this.label_Version.TabIndex = 4;
+            this.label_Version.Text = "Current vesion: X";
             // 
-            // label2
+            // label_LastVersion
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(9, 35);
-            this.label2.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(114, 13);
-            this.label2.TabIndex = 5;
-            this.label2.Text = "Last version: unknown";
+            this.label_LastVersion.AutoSize = true;
+            this.label_LastVersion.Location = new System.Drawing.Point(9, 35);
+            this.label_LastVersion.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.label_LastVersion.Name = "label_LastVersion";
+            this.label_LastVersion.Size = new System.Drawing.Size(114, 13);
+            this.label_LastVersion.TabIndex = 5;
+            this.label_LastVersion.Text = "Last version: unknown";
             // 
             // label_Status
             // 
@@ -165,18 +165,18 @@ namespace TalvaDor
             this.richTextBoxDecks.TabIndex = 1;
             this.richTextBoxDecks.Text = "";
             // 
-            // pictureBox1
+            // pictureBox_Donate
             // 
-            this.pictureBox1.Image = global::TalvaDor.Properties.Resources.Donate2;
-            this.pictureBox1.InitialImage = global::TalvaDor.Properties.Resources.Donate;
-            this.pictureBox1.Location = new System.Drawing.Point(154, 7);
-            this.pictureBox1.Margin = new System.Windows.Forms.Padding(2);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(89, 28);
-            this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBox1.TabIndex = 9;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.pictureBox_Donate.Image = global::TalvaDor.Properties.Resources.Donate2;
+            this.pictureBox_Donate.InitialImage = global::TalvaDor.Properties.Resources.Donate;
+            this.pictureBox_Donate.Location = new System.Drawing.Point(154, 7);
+            this.pictureBox_Donate.Margin = new System.Windows.Forms.Padding(2);
+            this.pictureBox_Donate.Name = "pictureBox_Donate";
+            this.pictureBox_Donate.Size = new System.Drawing.Size(89, 28);
+            this.pictureBox_Donate.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBox_Donate.TabIndex = 9;
+            this.pictureBox_Donate.TabStop = false;
+            this.pictureBox_Donate.Click += new System.EventHandler(this.pictureBoxDonate_Click);
             // 
             // checkBoxCleanInstall
             // 
@@ -199,11 +199,11 @@ namespace TalvaDor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(253, 296);
             this.Controls.Add(this.checkBoxCleanInstall);
-            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBox_Donate);
             this.Controls.Add(this.tabControl);
             this.Controls.Add(this.label_Status);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label_LastVersion);
+            this.Controls.Add(this.label_Version);
             this.Controls.Add(this.progressBar_Downloading);
             this.Controls.Add(this.label_Text);
             this.Controls.Add(this.button_Update);
@@ -216,7 +216,7 @@ namespace TalvaDor
             this.tabControl.ResumeLayout(false);
             this.Updates.ResumeLayout(false);
             this.SupportedDecks.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_Donate)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -226,15 +226,15 @@ namespace TalvaDor
         private System.Windows.Forms.Button button_Update;
         private System.Windows.Forms.Label label_Text;
         private System.Windows.Forms.ProgressBar progressBar_Downloading;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label_Version;
+        private System.Windows.Forms.Label label_LastVersion;
         private System.Windows.Forms.Label label_Status;
         private System.Windows.Forms.TabControl tabControl;
         private System.Windows.Forms.TabPage Updates;
         private System.Windows.Forms.TabPage SupportedDecks;
         private System.Windows.Forms.RichTextBox richTextBoxUpdate;
         private System.Windows.Forms.RichTextBox richTextBoxDecks;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.PictureBox pictureBox_Donate;
         private System.Windows.Forms.CheckBox checkBoxCleanInstall;
         private System.Windows.Forms.ToolTip toolTipCleanInstall;
     }

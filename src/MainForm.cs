@@ -46,7 +46,7 @@ namespace TalvaDor
                 }
             }
             
-            label1.Text = "Current version: " + Version;
+            label_Version.Text = "Current version: " + Version;
             label_Status.Text = "";
             UpdateVersion = -1;
             progressBar_Downloading.Minimum = 0;
@@ -77,7 +77,7 @@ namespace TalvaDor
             UpdateVersion = int.Parse(_iniUpdateInfoFile.GetString("info", "version", "-1"));
             LauncherUpdateVersion = int.Parse(_iniUpdateInfoFile.GetString("info", "launcher_version", "-1"));
             
-            label2.Text = "Last version: " + UpdateVersion;
+            label_LastVersion.Text = "Last version: " + UpdateVersion;
 
             // launcher update
             if (LauncherVersion < LauncherUpdateVersion)
@@ -191,10 +191,10 @@ namespace TalvaDor
 
             // update version
             Version = UpdateVersion;
-            label1.Text = "Current version: " + Version;
+            label_Version.Text = "Current version: " + Version;
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void pictureBoxDonate_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start("https://www.paypal.com/paypalme/exampledonations");
         }

@@ -82,7 +82,7 @@ namespace TalvaDor.Tests
 
             Assert.Equal("Fixed mulligan\n", Get<RichTextBox>("richTextBoxUpdate").Text);
             Assert.Equal("Aggro Hunter\n", Get<RichTextBox>("richTextBoxDecks").Text);
-            Assert.Equal("Current version: 4", Get<Label>("label1").Text);
+            Assert.Equal("Current version: 4", Get<Label>("label_Version").Text);
             Assert.False(Get<CheckBox>("checkBoxCleanInstall").Checked);
             Assert.True(File.Exists(Path.Combine(_bot, "DotNetZip.dll")));
             Assert.False(File.Exists(Path.Combine(_bot, "updater.exe")));
@@ -95,7 +95,7 @@ namespace TalvaDor.Tests
 
             Assert.Equal("Error: Can't load info.", Get<RichTextBox>("richTextBoxUpdate").Text);
             Assert.Equal("Error: Can't load info.", Get<RichTextBox>("richTextBoxDecks").Text);
-            Assert.Equal("Current version: -1", Get<Label>("label1").Text);
+            Assert.Equal("Current version: -1", Get<Label>("label_Version").Text);
         }
 
         [Theory]
@@ -107,7 +107,7 @@ namespace TalvaDor.Tests
             Start("[info]", "version=" + installed);
             Get<Button>("button_CheckForUpdates").PerformClick();
 
-            Assert.Equal("Last version: 5", Get<Label>("label2").Text);
+            Assert.Equal("Last version: 5", Get<Label>("label_LastVersion").Text);
             Assert.Equal(status, Get<Label>("label_Status").Text);
             Assert.True(Get<Button>("button_Update").Enabled);
             Assert.Equal(updateText, Get<Button>("button_Update").Text);
@@ -139,7 +139,7 @@ namespace TalvaDor.Tests
             Assert.Equal("5", Info("version"));
             Assert.False(File.Exists(Path.Combine(_bot, "Update.zip")));
             Assert.Equal("Complete", Get<Label>("label_Status").Text);
-            Assert.Equal("Current version: 5", Get<Label>("label1").Text);
+            Assert.Equal("Current version: 5", Get<Label>("label_Version").Text);
         }
 
         [Fact]
